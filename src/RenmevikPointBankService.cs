@@ -1590,15 +1590,15 @@ namespace Renmevik
                             {
                                 add.addressLine3 = address.AddressLine3;
                             }
-                            if (address.AddressType != null)
+                            if (address.AddressType1 != null)
                             {
                                 // Only "H" and "W" are mapped to HOME and WORK; any other type
                                 // leaves addressType unset.
-                                if (address.AddressType.ToString().Equals("H"))
+                                if (address.AddressType1.ToString().Equals("H"))
                                 {
                                     add.addressType = "HOME";
                                 }
-                                else if (address.AddressType.ToString().Equals("W"))
+                                else if (address.AddressType1.ToString().Equals("W"))
                                 {
                                     add.addressType = "WORK";
                                 }
@@ -1920,13 +1920,13 @@ namespace Renmevik
                             {
                                 add.addressLine3 = address.AddressLine3;
                             }
-                            if (address.AddressType != null)
+                            if (address.AddressType1 != null)
                             {
-                                if (address.AddressType.Equals("H"))
+                                if (address.AddressType1.Equals("H"))
                                 {
                                     add.addressType = "HOME";
                                 }
-                                else if (address.AddressType.Equals("W"))
+                                else if (address.AddressType1.Equals("W"))
                                 {
                                     add.addressType = "WORK";
                                 }
@@ -2329,17 +2329,15 @@ namespace Renmevik
                             }
                         }
                         // A status code of 0 means no validation error matched. In that case the
-                        // fault is mapped to UNKNOWN_ERROR and every reason translation is copied
+                        // fault is mapped to UNKNOWN_ERROR and the fault's reason text is copied
                         // into the detail.
                         if (_serviceStatus.StatusCode == 0)
                         {
                             _serviceStatus = PopulateStatus(ErrorFields.UNKNOWN_ERROR, null, false);
-                            if (messageFault.Reason != null && messageFault.Reason.Translations != null && messageFault.Reason.Translations.Count > 0)
+                            // A SOAP 1.1 fault carries one reason text.
+                            if (messageFault.Reason != null)
                             {
-                                foreach (var reason in messageFault.Reason.Translations)
-                                {
-                                    _serviceStatus.DetailedMessage.Add(reason.Text);
-                                }
+                                _serviceStatus.DetailedMessage.Add(messageFault.Reason.GetMatchingTranslation().Text);
                             }
                         }
                     }
@@ -2411,12 +2409,10 @@ namespace Renmevik
                         if (_serviceStatus.StatusCode == 0)
                         {
                             _serviceStatus = PopulateStatus(ErrorFields.UNKNOWN_ERROR, null, false);
-                            if (messageFault.Reason != null && messageFault.Reason.Translations != null && messageFault.Reason.Translations.Count > 0)
+                            // A SOAP 1.1 fault carries one reason text.
+                            if (messageFault.Reason != null)
                             {
-                                foreach (var reason in messageFault.Reason.Translations)
-                                {
-                                    _serviceStatus.DetailedMessage.Add(reason.Text);
-                                }
+                                _serviceStatus.DetailedMessage.Add(messageFault.Reason.GetMatchingTranslation().Text);
                             }
                         }
                     }
