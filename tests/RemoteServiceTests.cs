@@ -1,20 +1,179 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Linq;
 using Maritz.MMS.Entities.Participant;
 using MarsFramework;
+using RenmevikServices;
 using Xunit;
 
 namespace RenmevikPointBankService.Tests
 {
     /// <summary>
-    /// The operations that call the loyalty program's SOAP services.
+    /// Runs the stand-in for the two SOAP services at the configured addresses while the tests of
+    /// this collection run, one at a time.
     /// </summary>
+    public sealed class StandInServices : IDisposable
+    {
+        public RenmevikServicesHost Host { get; } = new RenmevikServicesHost(Path.Combine(AppContext.BaseDirectory, "profiles.xml"));
+
+        public StandInServices()
+        {
+            Host.Start();
+        }
+
+        public void Dispose()
+        {
+            Host.Dispose();
+        }
+    }
+
+    [CollectionDefinition("stand-in services")]
+    public class StandInServicesCollection : ICollectionFixture<StandInServices>
+    {
+    }
+
+    /// <summary>
+    /// The operations that call the loyalty program's SOAP services, here its stand-in.
+    /// </summary>
+    [Collection("stand-in services")]
     public class RemoteServiceTests
     {
+        private const string Elite = "123456789";
+        private const string Associate = "987654321";
+        private const string UuidMember = "4f1c2d9e8b7a4c3d9e0f1a2b3c4d5e6f";
+
+        private readonly StandInServices services;
+
+        public RemoteServiceTests(StandInServices services)
+        {
+            this.services = services;
+        }
+
+        private static ParticipantIdentity Identity(string accountIdentifier, string productSegmentOverride = null)
+        {
+            var identity = new ParticipantIdentity { accountIdentifier = accountIdentifier };
+            if (productSegmentOverride != null)
+            {
+                identity.accountParms = new System.Collections.ObjectModel.Collection<AccountParm>
+                {
+                    new AccountParm { parmName = "PRODUCTSEGMENTOVERRIDE", parmValue = productSegmentOverride },
+                };
+            }
+            return identity;
+        }
+
+        private static string Parm(Participant participant, string parmName, string parmGroupName = "")
+        {
+            return participant.participantIdentity.accountParms.Single(p => p.parmName == parmName && p.parmGroupName == parmGroupName).parmValue;
+        }
+
+        [Fact]
+        public void AccountInfoReadsTheProfile()
+        {
+            // The online change is dated three days back from now, inside the RiskDays window.
+            var audit = services.Host.Profiles.Single(p => p.UniqueID.Value == Elite).ExtensibleContent.NamedValueList
+                .Single(v => v.Name.Value == "EmailAuditInfo");
+            var changed = DateTime.UtcNow.AddDays(-3).ToString("yyyy-MM-ddTHH:mm:ssZ");
+            audit.Value.Value = "updateSource=ONLINE;updateTimestamp=" + changed;
+
+            var result = Host.Service().AccountInfo(Host.Data(Identity(Elite)));
+
+            Host.AssertStatus(ErrorFields.SUCCESS, result.status);
+            Assert.Equal(125000, result.participant.pointBalance.pointBalance);
+            Assert.Equal("Luxe Elite", Parm(result.participant, "ProductSegment"));
+            Assert.Equal("LevelCode=G::LevelTypeCode=E", Parm(result.participant, "ProductSubSegment"));
+            Assert.Equal("Renmevik Signature Visa", Parm(result.participant, "cobrandAssoc::RVSIG::CC", "PASSTHROUGH"));
+            Assert.Equal(ConfigurationManager.AppSettings["RiskHigh"], Parm(result.participant, "RiskLevel", "AUDITINFO"));
+            Assert.Contains("\"EmailAuditInfo\": {\"updateSource\": \"ONLINE\", \"updateTimestamp\": \"" + changed + "\"}",
+                Parm(result.participant, "RiskLevelLog", "AUDITINFO"));
+            Assert.Equal("Halvorsen", result.participant.contactInformation.contactInformation.contactName.lastName);
+        }
+
+        [Fact]
+        public void DemographicsReadsTheContactDetails()
+        {
+            var result = Host.Service().Demographics(Host.Data(Identity(Elite)));
+
+            Host.AssertStatus(ErrorFields.SUCCESS, result.status);
+            var contact = result.participant.contactInformation.contactInformation;
+            Assert.Equal("Astrid", contact.contactName.firstName);
+            Assert.Equal("Halvorsen", contact.contactName.lastName);
+            Assert.Equal(new[] { "HOME", "WORK" }, contact.addresses.Select(a => a.addressType));
+            Assert.Equal("233 S Wacker Dr", contact.addresses[1].addressLine1);
+            Assert.Equal("astrid.halvorsen@example.com", contact.emailAddress);
+            Assert.Equal(new[] { "mobile 3125550143 ", "home 7735550198 ", "work 3125550100 2217" },
+                contact.contactNumbers.Select(n => n.phoneType + " " + n.phoneNumber + " " + n.extension));
+        }
+
+        [Fact]
+        public void PointBalanceReadsTheCurrentBalance()
+        {
+            var result = Host.Service().PointBalance(Host.Data(Identity(Associate)));
+
+            Host.AssertStatus(ErrorFields.SUCCESS, result.status);
+            Assert.Equal(Associate, result.participant.participantIdentity.accountIdentifier);
+            Assert.Equal(40200, result.participant.pointBalance.pointBalance);
+        }
+
+        [Fact]
+        public void RedeemPointsOrdersAnAwardAndLowersTheBalance()
+        {
+            var service = Host.Service();
+            var before = service.PointBalance(Host.Data(Identity(UuidMember))).participant.pointBalance.pointBalance;
+
+            var result = service.RedeemPoints(Host.Data(Host.Redeem(UuidMember, "INV-7731", 1200)));
+
+            Host.AssertStatus(ErrorFields.SUCCESS, result.status);
+            Assert.Matches("^[0-9]{10}$", result.transactionInformation.transactionReferenceCode);
+            Assert.Equal(before - 1200, service.PointBalance(Host.Data(Identity(UuidMember))).participant.pointBalance.pointBalance);
+        }
+
+        [Fact]
+        public void AnUnknownIdIsAParticipantError()
+        {
+            var service = Host.Service();
+            Host.AssertStatus(ErrorFields.PARTICIPANT_ERROR, service.PointBalance(Host.Data(Identity("111111111"))).status);
+            Host.AssertStatus(ErrorFields.PARTICIPANT_ERROR, service.RedeemPoints(Host.Data(Host.Redeem("111111111", "INV-1", 10))).status);
+        }
+
+        [Fact]
+        public void TooFewPointsIsAPaymentPointsErrorWithTheRemoteText()
+        {
+            var service = Host.Service();
+
+            var result = service.RedeemPoints(Host.Data(Host.Redeem(Associate, "INV-2", 999999)));
+
+            Host.AssertStatus(ErrorFields.PAYMENT_POINTS_ERROR, result.status);
+            Assert.Equal("The account holds 40200 points, fewer than the 999999 points asked for.", result.status.DetailedMessage.Single());
+            Assert.Equal(40200, service.PointBalance(Host.Data(Identity(Associate))).participant.pointBalance.pointBalance);
+        }
+
+        [Fact]
+        public void ProductSegmentFollowsTheOverrideAndTheAssociateFlag()
+        {
+            var service = Host.Service();
+            Assert.Equal("Elite", Parm(service.AccountInfo(Host.Data(Identity(Elite, "renmevik"))).participant, "ProductSegment"));
+            Assert.Equal("Non-Elite", Parm(service.AccountInfo(Host.Data(Identity(UuidMember))).participant, "ProductSegment"));
+            Assert.Equal("Luxe Non-Elite", Parm(service.AccountInfo(Host.Data(Identity(UuidMember, "LUXE"))).participant, "ProductSegment"));
+            Assert.Equal("Employee", Parm(service.AccountInfo(Host.Data(Identity(Associate, "LUXE"))).participant, "ProductSegment"));
+            Assert.Equal("Employee", Parm(service.Demographics(Host.Data(Identity(Associate))).participant, "ProductSegment"));
+        }
+
         [Fact]
         public void AnUnreachableServiceIsASubsystemException()
         {
-            var result = Host.Service().PointBalance(Host.Data(new ParticipantIdentity { accountIdentifier = "123456789" }));
+            services.Host.Dispose();
+            try
+            {
+                var result = Host.Service().PointBalance(Host.Data(Identity(Elite)));
 
-            Host.AssertStatus(ErrorFields.SUBSYTEM_EXCEPTION, result.status);
+                Host.AssertStatus(ErrorFields.SUBSYTEM_EXCEPTION, result.status);
+            }
+            finally
+            {
+                services.Host.Start();
+            }
         }
     }
 }
