@@ -1754,7 +1754,7 @@ namespace Renmevik
                 // empty result leaves the product as an empty string.
                 var preferedProgramFlag =
                     rewardProgramDetailType.Where(e => e.PreferredProgramFlag);
-                if (preferedProgramFlag != null && rewardProgramDetailType.Count() > 0)
+                if (preferedProgramFlag != null && preferedProgramFlag.Count() > 0)
                 {
                     product = preferedProgramFlag.First().RewardsProgramID;
                 }
@@ -1854,17 +1854,16 @@ namespace Renmevik
 
                         });
 
-                        // This value uses a different prefix from the account-info path. Example:
-                        // G and E give "LevelCode:G::LevelTypeCode=E". Consumers that parse it
-                        // must expect this exact text.
+                        // The sub-segment reads as in the account-info path. Example: G and E give
+                        // "LevelCode=G::LevelTypeCode=E".
                         _subsystemResponse.participant.participantIdentity.accountParms.Add(new AccountParm
                         {
                             parmGroupName = string.Empty,
                             parmName = "ProductSubSegment",
                             parmValue =
-                                "LevelCode:" +
+                                "LevelCode=" +
                                 response.ProfileReturn.RewardsInfo.RewardsAccountComponent.RewardsAccountInfo.
-                                    LevelCode + "::LevelTypeCode=" +
+                                    LevelCode + strPSSSeparator + "LevelTypeCode=" +
                                 response.ProfileReturn.RewardsInfo.RewardsAccountComponent.RewardsAccountInfo.
                                     LevelTypeCode
                         });

@@ -107,6 +107,27 @@ namespace RenmevikPointBankService.Tests
         }
 
         [Fact]
+        public void NoPreferredProgramLeavesThePlainSegment()
+        {
+            var service = Host.Service();
+            var accountInfo = service.AccountInfo(Host.Data(Identity("555000111")));
+            var demographics = service.Demographics(Host.Data(Identity("555000111")));
+
+            Host.AssertStatus(ErrorFields.SUCCESS, accountInfo.status);
+            Host.AssertStatus(ErrorFields.SUCCESS, demographics.status);
+            Assert.Equal("Elite", Parm(accountInfo.participant, "ProductSegment"));
+            Assert.Equal("Elite", Parm(demographics.participant, "ProductSegment"));
+        }
+
+        [Fact]
+        public void ProductSubSegmentReadsTheSameInAccountInfoAndDemographics()
+        {
+            var service = Host.Service();
+            Assert.Equal(Parm(service.AccountInfo(Host.Data(Identity(Elite))).participant, "ProductSubSegment"),
+                Parm(service.Demographics(Host.Data(Identity(Elite))).participant, "ProductSubSegment"));
+        }
+
+        [Fact]
         public void PointBalanceReadsTheCurrentBalance()
         {
             var result = Host.Service().PointBalance(Host.Data(Identity(Associate)));
