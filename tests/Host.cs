@@ -1,12 +1,10 @@
 using System;
-using System.Linq;
 using MarsFramework.Entities;
 using MarsFramework.Interfaces;
 using Maritz.MMS.Entities.Core;
 using Maritz.MMS.Entities.Participant;
 using Maritz.MMS.Entities.Performance;
 using Maritz.MMS.Entities.PointsBank;
-using Renmevik;
 using Xunit;
 
 namespace RenmevikPointBankService.Tests

@@ -117,7 +117,7 @@ namespace RenmevikServices
         /// </summary>
         private ProfileResponseType GetProfile(GetProfileType request)
         {
-            var profile = Profiles.FirstOrDefault(p => p.UniqueID.TypeCode == request.UniqueID?.TypeCode && p.UniqueID.Value == request.UniqueID?.Value);
+            var profile = FindProfile(request.UniqueID?.TypeCode, request.UniqueID?.Value);
             if (profile == null)
             {
                 var error = new Profile.ValidationErrorType { ErrorCode = "profile.invalid.accountid", ErrorString = "No profile has the id " + request.UniqueID?.Value + "." };
@@ -157,8 +157,7 @@ namespace RenmevikServices
         private OrderAwardByPointsResponseType OrderAwardByPoints(OrderAwardByPointsType request)
         {
             var customerId = request.RequestParameters.UniqueId;
-            var account = Profiles.FirstOrDefault(p => p.UniqueID.TypeCode == customerId?.typeCode && p.UniqueID.Value == customerId?.Value)
-                ?.RewardsInfo?.RewardsAccountComponent?.RewardsAccountInfo;
+            var account = FindProfile(customerId?.typeCode, customerId?.Value)?.RewardsInfo?.RewardsAccountComponent?.RewardsAccountInfo;
             if (account == null)
             {
                 throw AwardFault("award.customerid.not.found", "No customer has the id " + customerId?.Value + ".");
@@ -183,6 +182,11 @@ namespace RenmevikServices
                     }).ToArray(),
                 },
             };
+        }
+
+        private ProfileReturnType FindProfile(string typeCode, string value)
+        {
+            return Profiles.FirstOrDefault(p => p.UniqueID.TypeCode == typeCode && p.UniqueID.Value == value);
         }
 
         private static SoapFault AwardFault(string errorCode, string errorString)
