@@ -1257,7 +1257,16 @@ namespace Renmevik
                 try
                 {
                     var channel = new MSCustomerProfilePortType_v3Client();
-                    response = channel.GetProfile(request);
+                    try
+                    {
+                        response = channel.GetProfile(request);
+                        channel.Close();
+                    }
+                    catch
+                    {
+                        channel.Abort();
+                        throw;
+                    }
                 }
 
                 catch (System.ServiceModel.FaultException ex)
@@ -1358,7 +1367,7 @@ namespace Renmevik
                         _subsystemResponse.participant.participantIdentity.accountParms.Add(GetProductSegmentAccountParm(
                                 response.ProfileReturn.RewardsInfo.RewardsAccountComponent.RewardsAccountInfo.LevelCode, demgProdSegClass,
                                 _subsystemResponse.participant.participantIdentity.accountParms,
-                                response.ProfileReturn.RewardsInfo.RewardsAccountComponent.RewardsAccountInfo.AccountStatus.RenmevikAssociateFlag));
+                                response.ProfileReturn.RewardsInfo.RewardsAccountComponent.RewardsAccountInfo.AccountStatus != null && response.ProfileReturn.RewardsInfo.RewardsAccountComponent.RewardsAccountInfo.AccountStatus.RenmevikAssociateFlag));
                         _subsystemResponse.participant.participantIdentity.accountParms.Add(new AccountParm
                         {
                             parmGroupName = string.Empty,
@@ -1675,7 +1684,12 @@ namespace Renmevik
                     }
                     // One "hasCard" marker is added first, then one parm per association, named
                     // "cobrandAssoc::code::type" and valued with its description.
-                    if (response.ProfileReturn.CustomerInfo.AssociationComponent != null && response.ProfileReturn.CustomerInfo.AssociationComponent.AssociationList.Count() > 0)
+                    if (_subsystemResponse.participant.participantIdentity.accountParms == null)
+                    {
+                        _subsystemResponse.participant.participantIdentity.accountParms =
+                            new System.Collections.ObjectModel.Collection<AccountParm>();
+                    }
+                    if (response.ProfileReturn.CustomerInfo != null && response.ProfileReturn.CustomerInfo.AssociationComponent != null && response.ProfileReturn.CustomerInfo.AssociationComponent.AssociationList != null && response.ProfileReturn.CustomerInfo.AssociationComponent.AssociationList.Count() > 0)
                     {
                         _subsystemResponse.participant.participantIdentity.accountParms.Add(new AccountParm
                         {
@@ -1696,7 +1710,10 @@ namespace Renmevik
 
                     }
                     var exData = new ExtensibleNamedValueTypeFormater();
-                    exData.CreateDictionaryFromXMLObject(response.ProfileReturn.ExtensibleContent.NamedValueList);
+                    if (response.ProfileReturn.ExtensibleContent != null && response.ProfileReturn.ExtensibleContent.NamedValueList != null)
+                    {
+                        exData.CreateDictionaryFromXMLObject(response.ProfileReturn.ExtensibleContent.NamedValueList);
+                    }
                     var fraudParametersPolicy = new FraudParametersPolicy();
                     // The high or low label comes from configuration, so its text is whatever
                     // RiskHigh or RiskLow holds.
@@ -1785,7 +1802,16 @@ namespace Renmevik
                 try
                 {
                     var channel = new MSCustomerProfilePortType_v3Client();
-                    response = channel.GetProfile(request);
+                    try
+                    {
+                        response = channel.GetProfile(request);
+                        channel.Close();
+                    }
+                    catch
+                    {
+                        channel.Abort();
+                        throw;
+                    }
                 }
                 catch (System.ServiceModel.FaultException ex)
                 {
@@ -1834,7 +1860,7 @@ namespace Renmevik
                         _subsystemResponse.participant.participantIdentity.accountParms.Add(GetProductSegmentAccountParm(
                                 response.ProfileReturn.RewardsInfo.RewardsAccountComponent.RewardsAccountInfo.LevelCode, demgProdSegClass,
                                 _subsystemResponse.participant.participantIdentity.accountParms,
-                                response.ProfileReturn.RewardsInfo.RewardsAccountComponent.RewardsAccountInfo.AccountStatus.RenmevikAssociateFlag));
+                                response.ProfileReturn.RewardsInfo.RewardsAccountComponent.RewardsAccountInfo.AccountStatus != null && response.ProfileReturn.RewardsInfo.RewardsAccountComponent.RewardsAccountInfo.AccountStatus.RenmevikAssociateFlag));
                         _subsystemResponse.participant.participantIdentity.accountParms.Add(new AccountParm
                         {
                             parmGroupName = string.Empty,
@@ -2027,7 +2053,16 @@ namespace Renmevik
                 try
                 {
                     var channel = new MSCustomerProfilePortType_v3Client();
-                    response = channel.GetProfile(request);
+                    try
+                    {
+                        response = channel.GetProfile(request);
+                        channel.Close();
+                    }
+                    catch
+                    {
+                        channel.Abort();
+                        throw;
+                    }
                 }
                 catch (System.ServiceModel.FaultException ex)
                 {
@@ -2099,7 +2134,16 @@ namespace Renmevik
                 try
                 {
                     var channel = new MSAwardProcessorPortType_v3Client();
-                    response = channel.OrderAwardByPoints(request);
+                    try
+                    {
+                        response = channel.OrderAwardByPoints(request);
+                        channel.Close();
+                    }
+                    catch
+                    {
+                        channel.Abort();
+                        throw;
+                    }
                 }
 
                 catch (System.ServiceModel.FaultException ex)
@@ -2469,14 +2513,10 @@ namespace Renmevik
                         {
                             foreach (var parameter in parameters)
                             {
-                                // string.Format("{0}", key) yields the bare key, so the key text
-                                // is replaced and the braces around it are removed by the next two
-                                // lines. Braces are only removed when at least one parameter is
-                                // given.
-                                formattedMessage = formattedMessage.Replace(string.Format("{0}", parameter.Key),
+                                // Only the "{key}" placeholder is replaced, not other text that
+                                // reads as the key.
+                                formattedMessage = formattedMessage.Replace(string.Format("{{{0}}}", parameter.Key),
                                     parameter.Value);
-                                formattedMessage = formattedMessage.Replace("{", "");
-                                formattedMessage = formattedMessage.Replace("}", "");
                             }
                         }
                         _serviceStatus.DetailedMessage.Add(formattedMessage);

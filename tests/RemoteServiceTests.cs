@@ -2,8 +2,11 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
 using Maritz.MMS.Entities.Participant;
 using MarsFramework;
+using Renmevik.RenmevikObjects.CustomerProfile;
 using RenmevikServices;
 using Xunit;
 
@@ -128,6 +131,40 @@ namespace RenmevikPointBankService.Tests
         }
 
         [Fact]
+        public void AccountInfoAndDemographicsAnswerForASparseProfile()
+        {
+            // Neither profile has extensible content; the first has no customer info and no
+            // account status, the second no rewards account and an empty association section.
+            services.Host.Profiles.Add(new ProfileReturnType
+            {
+                UniqueID = new TypedUniqueCustomerID_Type_v2 { TypeCode = "CSID", Value = "222000333" },
+                RewardsInfo = new RewardsInfoType
+                {
+                    RewardsAccountComponent = new RewardsAccountComponentType { RewardsAccountInfo = new RewardsAccountInfoType { LevelCode = "M", CurrentBalance = 500 } },
+                },
+            });
+            services.Host.Profiles.Add(new ProfileReturnType
+            {
+                UniqueID = new TypedUniqueCustomerID_Type_v2 { TypeCode = "CSID", Value = "222000444" },
+                CustomerInfo = new CustomerInfoType { AssociationComponent = new AssociationComponentType() },
+            });
+            var service = Host.Service();
+
+            var noCustomerInfo = service.AccountInfo(Host.Data(Identity("222000333")));
+            var noRewardsAccount = service.AccountInfo(Host.Data(Identity("222000444")));
+            var demographics = service.Demographics(Host.Data(Identity("222000333")));
+
+            Host.AssertStatus(ErrorFields.SUCCESS, noCustomerInfo.status);
+            Assert.Equal(500, noCustomerInfo.participant.pointBalance.pointBalance);
+            Assert.Equal("Non-Elite", Parm(noCustomerInfo.participant, "ProductSegment"));
+            Assert.Equal("", Parm(noCustomerInfo.participant, "AccountStatus"));
+            Host.AssertStatus(ErrorFields.SUCCESS, noRewardsAccount.status);
+            Assert.Equal("{}", Parm(noRewardsAccount.participant, "RiskLevelLog", "AUDITINFO"));
+            Host.AssertStatus(ErrorFields.SUCCESS, demographics.status);
+            Assert.Equal("Non-Elite", Parm(demographics.participant, "ProductSegment"));
+        }
+
+        [Fact]
         public void PointBalanceReadsTheCurrentBalance()
         {
             var result = Host.Service().PointBalance(Host.Data(Identity(Associate)));
@@ -179,6 +216,27 @@ namespace RenmevikPointBankService.Tests
             Assert.Equal("Luxe Non-Elite", Parm(service.AccountInfo(Host.Data(Identity(UuidMember, "LUXE"))).participant, "ProductSegment"));
             Assert.Equal("Employee", Parm(service.AccountInfo(Host.Data(Identity(Associate, "LUXE"))).participant, "ProductSegment"));
             Assert.Equal("Employee", Parm(service.Demographics(Host.Data(Identity(Associate))).participant, "ProductSegment"));
+        }
+
+        [Fact]
+        public void EachCallClosesItsConnection()
+        {
+            var service = Host.Service();
+            var before = OpenConnectionsToTheServices();
+
+            service.AccountInfo(Host.Data(Identity(Elite)));
+            service.Demographics(Host.Data(Identity(Elite)));
+            service.PointBalance(Host.Data(Identity(Elite)));
+            service.RedeemPoints(Host.Data(Host.Redeem(Elite, "INV-3", 10)));
+
+            Assert.Empty(OpenConnectionsToTheServices().Except(before));
+        }
+
+        private static IPEndPoint[] OpenConnectionsToTheServices()
+        {
+            var port = new Uri(ConfigurationManager.AppSettings["CustomerProfileAddress"]).Port;
+            return IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpConnections()
+                .Where(c => c.RemoteEndPoint.Port == port && c.State == TcpState.Established).Select(c => c.LocalEndPoint).ToArray();
         }
 
         [Fact]

@@ -82,15 +82,11 @@ namespace Renmevik.Utilities
 			// text without '|' and this line throws on it.
 			message = errorMessageSplit[1];
 
-			// Braces are stripped only inside the loop, so with an empty parameter dictionary the
-			// braces stay in the message.
+			// Each "{key}" placeholder is replaced by its value; one without a parameter stays as
+			// written.
 			foreach (KeyValuePair<string, string> param in parameters)
 			{
-				// Replacing the bare key then dropping braces turns "{id}" into the value; a key
-				// that also appears as plain text is replaced too.
-				message = message.Replace(string.Format("{0}", param.Key), param.Value);
-				message = message.Replace("{", "");
-				message = message.Replace("}", "");
+				message = message.Replace(string.Format("{{{0}}}", param.Key), param.Value);
 			}
 
 			this.Response.status.DetailedMessage = new Collection<string>();

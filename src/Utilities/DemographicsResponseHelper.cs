@@ -43,13 +43,11 @@ namespace Renmevik.Utilities
 
             message = errorMessageSplit[1];
 
-            // Braces are removed only while parameters exist; an empty dictionary leaves
-            // placeholders as written.
+            // Each "{key}" placeholder is replaced by its value; one without a parameter stays as
+            // written.
             foreach (KeyValuePair<string, string> param in parameters)
             {
-                message = message.Replace(string.Format("{0}", param.Key), param.Value);
-                message = message.Replace("{", "");
-                message = message.Replace("}", "");
+                message = message.Replace(string.Format("{{{0}}}", param.Key), param.Value);
             }
 
             this.Response.status.DetailedMessage = new Collection<string>();

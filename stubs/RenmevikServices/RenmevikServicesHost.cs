@@ -125,14 +125,14 @@ namespace RenmevikServices
                     Write(new Profile.DataValidationFailureFaultType { ValidationErrorList = new[] { error } }, "DataValidationFailureFault", ProfileNamespace));
             }
             var codes = request.ProfileComponentCodeList ?? new string[0];
-            var customer = profile.CustomerInfo ?? new CustomerInfoType();
+            var customer = profile.CustomerInfo;
             var rewards = profile.RewardsInfo ?? new RewardsInfoType();
             return new ProfileResponseType
             {
                 ProfileReturn = new ProfileReturnType
                 {
                     UniqueID = profile.UniqueID,
-                    CustomerInfo = new CustomerInfoType
+                    CustomerInfo = customer == null ? null : new CustomerInfoType
                     {
                         NameComponent = codes.Contains("NAME") ? customer.NameComponent : null,
                         AddressComponent = codes.Contains("ADDR") ? customer.AddressComponent : null,
