@@ -1113,28 +1113,28 @@ namespace Renmevik
         /// <returns>Get Profile Request object.</returns>
         private GetProfileType BuildAccountInfoRequest(ParticipantIdentity request)
         {
-            GetProfileType reqeust = null;
+            GetProfileType profileRequest = null;
             try
             {
-                reqeust = InitialiseGetProfileTypeObject();
-                reqeust.UniqueID = new TypedUniqueCustomerID_Type_v2();
+                profileRequest = InitialiseGetProfileTypeObject();
+                profileRequest.UniqueID = new TypedUniqueCustomerID_Type_v2();
                 // A 9-character identifier is sent as CSID; every other length is sent as UUID.
                 // The same rule is repeated in each request builder and must stay in step.
                 if (request.accountIdentifier.Length == 9)
                 {
-                    reqeust.UniqueID.TypeCode = "CSID";
+                    profileRequest.UniqueID.TypeCode = "CSID";
                 }
                 else
                 {
-                    reqeust.UniqueID.TypeCode = "UUID";
+                    profileRequest.UniqueID.TypeCode = "UUID";
                 }
-                reqeust.UniqueID.Value = request.accountIdentifier;
+                profileRequest.UniqueID.Value = request.accountIdentifier;
             }
             catch
             {
                 throw;
             }
-            return reqeust;
+            return profileRequest;
         }
 
         /// <summary>
@@ -1144,26 +1144,26 @@ namespace Renmevik
         /// <returns>Get Demographics Request Object</returns>
         private GetProfileType BuildDemographicsRequest(ParticipantIdentity request)
         {
-            GetProfileType reqeust = null;
+            GetProfileType profileRequest = null;
             try
             {
-                reqeust = InitialiseGetProfileTypeObject();
-                reqeust.UniqueID = new TypedUniqueCustomerID_Type_v2();
+                profileRequest = InitialiseGetProfileTypeObject();
+                profileRequest.UniqueID = new TypedUniqueCustomerID_Type_v2();
                 if (request.accountIdentifier.Length == 9)
                 {
-                    reqeust.UniqueID.TypeCode = "CSID";
+                    profileRequest.UniqueID.TypeCode = "CSID";
                 }
                 else
                 {
-                    reqeust.UniqueID.TypeCode = "UUID";
+                    profileRequest.UniqueID.TypeCode = "UUID";
                 }
-                reqeust.UniqueID.Value = request.accountIdentifier;
+                profileRequest.UniqueID.Value = request.accountIdentifier;
             }
             catch
             {
                 throw;
             }
-            return reqeust;
+            return profileRequest;
         }
 
         /// <summary>
@@ -1173,26 +1173,26 @@ namespace Renmevik
         /// <returns>Get Profile Request object.</returns>
         private GetProfileType BuildPointBalanceRequest(ParticipantIdentity request)
         {
-            GetProfileType reqeust = null;
+            GetProfileType profileRequest = null;
             try
             {
-                reqeust = InitialiseGetProfileTypeObject();
-                reqeust.UniqueID = new TypedUniqueCustomerID_Type_v2();
+                profileRequest = InitialiseGetProfileTypeObject();
+                profileRequest.UniqueID = new TypedUniqueCustomerID_Type_v2();
                 if (request.accountIdentifier.Length == 9)
                 {
-                    reqeust.UniqueID.TypeCode = "CSID";
+                    profileRequest.UniqueID.TypeCode = "CSID";
                 }
                 else
                 {
-                    reqeust.UniqueID.TypeCode = "UUID";
+                    profileRequest.UniqueID.TypeCode = "UUID";
                 }
-                reqeust.UniqueID.Value = request.accountIdentifier;
+                profileRequest.UniqueID.Value = request.accountIdentifier;
             }
             catch
             {
                 throw;
             }
-            return reqeust;
+            return profileRequest;
         }
 
         /// <summary>
@@ -1203,34 +1203,34 @@ namespace Renmevik
         /// <returns>Redeem Points Request object.</returns>
         private OrderAwardByPointsType BuildRedeemPointsRequest(RedeemPointsSearchOptions request, ApplicationData appData)
         {
-            OrderAwardByPointsType reqeust = null;
+            OrderAwardByPointsType awardRequest = null;
             try
             {
-                reqeust = InitialiseOrderAwardByPointsTypeObject(appData);
+                awardRequest = InitialiseOrderAwardByPointsTypeObject(appData);
                 // The invoice id is sent as the client correlation id, which is why validation
                 // rejects a blank one.
-                reqeust.MessageProperties.ClientCorrelationID = request.redemptionDetails.redemptionInformation.invoiceId;
+                awardRequest.MessageProperties.ClientCorrelationID = request.redemptionDetails.redemptionInformation.invoiceId;
                 // The request carries exactly one award entry, created by the initialiser, so
                 // index 0 always exists here.
-                reqeust.RequestParameters.PointsAwardParmList[0].PointsCost = request.redemptionDetails.redemptionInformation.pointAmount.ToString();
-                reqeust.RequestParameters.UniqueId = new UniqueCustomerID_Type_v2();
+                awardRequest.RequestParameters.PointsAwardParmList[0].PointsCost = request.redemptionDetails.redemptionInformation.pointAmount.ToString();
+                awardRequest.RequestParameters.UniqueId = new UniqueCustomerID_Type_v2();
                 // This uses the same 9-character CSID rule as the profile requests, applied to the
                 // award processor's id type.
                 if (request.participantIdentity.accountIdentifier.Length == 9)
                 {
-                    reqeust.RequestParameters.UniqueId.typeCode = "CSID";
+                    awardRequest.RequestParameters.UniqueId.typeCode = "CSID";
                 }
                 else
                 {
-                    reqeust.RequestParameters.UniqueId.typeCode = "UUID";
+                    awardRequest.RequestParameters.UniqueId.typeCode = "UUID";
                 }
-                reqeust.RequestParameters.UniqueId.Value = request.participantIdentity.accountIdentifier;
+                awardRequest.RequestParameters.UniqueId.Value = request.participantIdentity.accountIdentifier;
             }
             catch
             {
                 throw;
             }
-            return reqeust;
+            return awardRequest;
         }
 
         /// <summary>
@@ -1651,30 +1651,30 @@ namespace Renmevik
                             // Only the first number of each type is used: MT maps to mobile, HT to
                             // home and BT to work. Numbers are added in that order, and only the
                             // work number carries an extension. Other types are ignored.
-                            var mtPhoneType =
+                            var phone =
                                 response.ProfileReturn.CustomerInfo.PhoneComponent.PhoneList.FirstOrDefault(
                                     ph => ph.PhoneType1 != null && ph.PhoneType1.Equals("MT"));
-                            if (mtPhoneType != null)
+                            if (phone != null)
                             {
                                 _subsystemResponse.participant.contactInformation.contactInformation.contactNumbers.Add(
-                               new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.mobile, phoneNumber = mtPhoneType.PhoneNumber });
+                               new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.mobile, phoneNumber = phone.PhoneNumber });
 
                             }
-                            mtPhoneType =
+                            phone =
                                 response.ProfileReturn.CustomerInfo.PhoneComponent.PhoneList.FirstOrDefault(
                                     ph => ph.PhoneType1 != null && ph.PhoneType1.Equals("HT"));
-                            if (mtPhoneType != null)
+                            if (phone != null)
                             {
                                 _subsystemResponse.participant.contactInformation.contactInformation.contactNumbers.Add(
-                               new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.home, phoneNumber = mtPhoneType.PhoneNumber });
+                               new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.home, phoneNumber = phone.PhoneNumber });
 
                             }
-                            mtPhoneType =
+                            phone =
                                 response.ProfileReturn.CustomerInfo.PhoneComponent.PhoneList.FirstOrDefault(
                                     ph => ph.PhoneType1 != null && ph.PhoneType1.Equals("BT"));
-                            if (mtPhoneType != null)
+                            if (phone != null)
                             {
-                                var contactNumber = new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.work, phoneNumber = mtPhoneType.PhoneNumber, extension = mtPhoneType.PhoneExtension };
+                                var contactNumber = new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.work, phoneNumber = phone.PhoneNumber, extension = phone.PhoneExtension };
 
                                 _subsystemResponse.participant.contactInformation.contactInformation.contactNumbers.Add(contactNumber);
 
@@ -1769,11 +1769,11 @@ namespace Renmevik
             {
                 // The product is the program id of the first program flagged as preferred; an
                 // empty result leaves the product as an empty string.
-                var preferedProgramFlag =
+                var preferredPrograms =
                     rewardProgramDetailType.Where(e => e.PreferredProgramFlag);
-                if (preferedProgramFlag != null && preferedProgramFlag.Count() > 0)
+                if (preferredPrograms != null && preferredPrograms.Count() > 0)
                 {
-                    product = preferedProgramFlag.First().RewardsProgramID;
+                    product = preferredPrograms.First().RewardsProgramID;
                 }
             }
             catch (Exception)
@@ -1991,30 +1991,30 @@ namespace Renmevik
                         if (response.ProfileReturn.CustomerInfo.PhoneComponent != null && response.ProfileReturn.CustomerInfo.PhoneComponent.PhoneList != null && response.ProfileReturn.CustomerInfo.PhoneComponent.PhoneList.Length > 0)
                         {
                             _subsystemResponse.participant.contactInformation.contactInformation.contactNumbers = new System.Collections.ObjectModel.Collection<ContactNumber>();
-                            var mtPhoneType =
+                            var phone =
                                 response.ProfileReturn.CustomerInfo.PhoneComponent.PhoneList.FirstOrDefault(
                                     ph => ph.PhoneType1 != null && ph.PhoneType1.Equals("MT"));
-                            if (mtPhoneType != null)
+                            if (phone != null)
                             {
                                 _subsystemResponse.participant.contactInformation.contactInformation.contactNumbers.Add(
-                               new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.mobile, phoneNumber = mtPhoneType.PhoneNumber });
+                               new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.mobile, phoneNumber = phone.PhoneNumber });
 
                             }
-                            mtPhoneType =
+                            phone =
                                 response.ProfileReturn.CustomerInfo.PhoneComponent.PhoneList.FirstOrDefault(
                                     ph => ph.PhoneType1 != null && ph.PhoneType1.Equals("HT"));
-                            if (mtPhoneType != null)
+                            if (phone != null)
                             {
                                 _subsystemResponse.participant.contactInformation.contactInformation.contactNumbers.Add(
-                               new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.home, phoneNumber = mtPhoneType.PhoneNumber });
+                               new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.home, phoneNumber = phone.PhoneNumber });
 
                             }
-                            mtPhoneType =
+                            phone =
                                 response.ProfileReturn.CustomerInfo.PhoneComponent.PhoneList.FirstOrDefault(
                                     ph => ph.PhoneType1 != null && ph.PhoneType1.Equals("BT"));
-                            if (mtPhoneType != null)
+                            if (phone != null)
                             {
-                                ContactNumber contactNumber = new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.work, phoneNumber = mtPhoneType.PhoneNumber, extension = mtPhoneType.PhoneExtension };
+                                ContactNumber contactNumber = new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.work, phoneNumber = phone.PhoneNumber, extension = phone.PhoneExtension };
 
                                 _subsystemResponse.participant.contactInformation.contactInformation.contactNumbers.Add(contactNumber);
 

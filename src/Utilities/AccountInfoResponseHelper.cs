@@ -39,14 +39,14 @@ namespace Renmevik.Utilities
                 {
                     Collection<AccountParm> listAccountsParm = new Collection<AccountParm>();
 
-                    foreach (AccountParm accont in request.accountParms)
+                    foreach (AccountParm account in request.accountParms)
                     {
-                        AccountParm accontToSave = new AccountParm();
-                        accontToSave.parmGroupName = accont.parmGroupName;
-                        accontToSave.parmName = accont.parmName;
-                        accontToSave.parmValue = accont.parmValue;
+                        AccountParm accountToSave = new AccountParm();
+                        accountToSave.parmGroupName = account.parmGroupName;
+                        accountToSave.parmName = account.parmName;
+                        accountToSave.parmValue = account.parmValue;
 
-                        listAccountsParm.Add(accontToSave);
+                        listAccountsParm.Add(accountToSave);
                     }
 
                     this.Response.participant.participantIdentity.accountParms = listAccountsParm;
