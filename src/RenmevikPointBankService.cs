@@ -625,7 +625,7 @@ namespace Renmevik
                 else
                 {
                     //To Add Log for Validation Failed
-                    EventServiceHelper.MakeLogEntry("Validation Failed", marsEvent, AppDomain.CurrentDomain.FriendlyName, response.status.DetailedMessage[0].ToString(), Maritz.MMS.Entities.Performance.Severity.Warning);
+                    EventServiceHelper.MakeLogEntry("Validation Failed", marsEvent, AppDomain.CurrentDomain.FriendlyName, response.status.DetailedMessage[0], Maritz.MMS.Entities.Performance.Severity.Warning);
                 }
             }
             catch
@@ -684,7 +684,7 @@ namespace Renmevik
                 else
                 {
                     //To Add Log for Validation Failed
-                    EventServiceHelper.MakeLogEntry("Validation Failed", marsEvent, AppDomain.CurrentDomain.FriendlyName, response.status.DetailedMessage[0].ToString(), Maritz.MMS.Entities.Performance.Severity.Warning);
+                    EventServiceHelper.MakeLogEntry("Validation Failed", marsEvent, AppDomain.CurrentDomain.FriendlyName, response.status.DetailedMessage[0], Maritz.MMS.Entities.Performance.Severity.Warning);
                 }
 
 
@@ -720,7 +720,7 @@ namespace Renmevik
                 else
                 {
                     //To Add Log for Validation Failed
-                    EventServiceHelper.MakeLogEntry("Validation Failed", marsEvent, AppDomain.CurrentDomain.FriendlyName, response.status.DetailedMessage[0].ToString(), Maritz.MMS.Entities.Performance.Severity.Warning);
+                    EventServiceHelper.MakeLogEntry("Validation Failed", marsEvent, AppDomain.CurrentDomain.FriendlyName, response.status.DetailedMessage[0], Maritz.MMS.Entities.Performance.Severity.Warning);
                 }
             }
             catch
@@ -754,7 +754,7 @@ namespace Renmevik
                 else
                 {
                     //To Add Log for Validation Failed
-                    EventServiceHelper.MakeLogEntry("Validation Failed", marsEvent, AppDomain.CurrentDomain.FriendlyName, response.status.DetailedMessage[0].ToString(), Maritz.MMS.Entities.Performance.Severity.Warning);
+                    EventServiceHelper.MakeLogEntry("Validation Failed", marsEvent, AppDomain.CurrentDomain.FriendlyName, response.status.DetailedMessage[0], Maritz.MMS.Entities.Performance.Severity.Warning);
                 }
             }
             catch
@@ -1603,11 +1603,11 @@ namespace Renmevik
                             {
                                 // Only "H" and "W" are mapped to HOME and WORK; any other type
                                 // leaves addressType unset.
-                                if (address.AddressType1.ToString().Equals("H"))
+                                if (address.AddressType1.Equals("H"))
                                 {
                                     add.addressType = "HOME";
                                 }
-                                else if (address.AddressType1.ToString().Equals("W"))
+                                else if (address.AddressType1.Equals("W"))
                                 {
                                     add.addressType = "WORK";
                                 }
@@ -1674,9 +1674,8 @@ namespace Renmevik
                                     ph => ph.PhoneType1 != null && ph.PhoneType1.Equals("BT"));
                             if (phone != null)
                             {
-                                var contactNumber = new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.work, phoneNumber = phone.PhoneNumber, extension = phone.PhoneExtension };
-
-                                _subsystemResponse.participant.contactInformation.contactInformation.contactNumbers.Add(contactNumber);
+                                _subsystemResponse.participant.contactInformation.contactInformation.contactNumbers.Add(
+                               new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.work, phoneNumber = phone.PhoneNumber, extension = phone.PhoneExtension });
 
                             }
 
@@ -2014,9 +2013,8 @@ namespace Renmevik
                                     ph => ph.PhoneType1 != null && ph.PhoneType1.Equals("BT"));
                             if (phone != null)
                             {
-                                ContactNumber contactNumber = new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.work, phoneNumber = phone.PhoneNumber, extension = phone.PhoneExtension };
-
-                                _subsystemResponse.participant.contactInformation.contactInformation.contactNumbers.Add(contactNumber);
+                                _subsystemResponse.participant.contactInformation.contactInformation.contactNumbers.Add(
+                               new ContactNumber { phoneType = Maritz.MMS.Entities.Participant.PhoneType.work, phoneNumber = phone.PhoneNumber, extension = phone.PhoneExtension });
 
                             }
 
@@ -2652,14 +2650,12 @@ namespace Renmevik
             {
                 productSegment = "Employee";
             }
-            var accountParam = new AccountParm
+            return new AccountParm
             {
                 parmGroupName = "",
                 parmName = "ProductSegment",
                 parmValue = productSegment
             };
-
-            return accountParam;
         }
 
         /// <summary>
