@@ -1759,9 +1759,9 @@ namespace Renmevik
         /// <summary>
         /// Determines the product.
         /// </summary>
-        /// <param name="rewardProgramDetailType">Type of the reward program detail.</param>
+        /// <param name="rewardPrograms">The member's reward programs.</param>
         /// <returns>Product Type</returns>
-        private string DetermineProduct(RewardProgramDetailType[] rewardProgramDetailType)
+        private string DetermineProduct(RewardProgramDetailType[] rewardPrograms)
         {
             var product = string.Empty;
             try
@@ -1769,7 +1769,7 @@ namespace Renmevik
                 // The product is the program id of the first program flagged as preferred; an
                 // empty result leaves the product as an empty string.
                 var preferredPrograms =
-                    rewardProgramDetailType.Where(e => e.PreferredProgramFlag);
+                    rewardPrograms.Where(e => e.PreferredProgramFlag);
                 if (preferredPrograms != null && preferredPrograms.Count() > 0)
                 {
                     product = preferredPrograms.First().RewardsProgramID;
